@@ -32,10 +32,9 @@ internal partial class Scanner : TUVienna.CS_CUP.Runtime.Scanner
 	private int zzState;
 	private int zzLexicalState;
 	/// <summary>
-	/// Holds the current window of input; its length matches ZZ_BUFFERSIZE, so the two must change
-	/// together.
+	/// Holds the current window of input; it starts ZZ_BUFFERSIZE characters long.
 	/// </summary>
-	private char[] zzBuffer = new char[16384];
+	private char[] zzBuffer = new char[ZZ_BUFFERSIZE];
 	private int zzMarkedPos;
 	private int zzPushbackPos;
 	private int zzCurrentPos;
