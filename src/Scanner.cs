@@ -68,7 +68,7 @@ internal partial class Scanner : TUVienna.CS_CUP.Runtime.Scanner
 	/// Wraps the stream in a StreamReader, so text decoding follows that reader's default encoding
 	/// detection rather than anything chosen here.
 	/// </summary>
-	internal Scanner(System.IO.Stream @in) : this((System.IO.TextReader) new System.IO.StreamReader(@in))
+	internal Scanner(System.IO.Stream @in) : this(new System.IO.StreamReader(@in))
 	{
 	}
 }
